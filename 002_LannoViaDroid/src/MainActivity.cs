@@ -120,7 +120,7 @@ namespace LannoVia.Droid
         {
             base.OnCreate(bundle);
 
-            Xamarin.Forms.Forms.Init(this, bundle);
+            global::Xamarin.Forms.Forms.Init(this, bundle);
 
             // Initialize Xamarin.Auth settings
             AuthenticationConfiguration.Init(this, bundle);
@@ -146,7 +146,7 @@ namespace LannoVia.Droid
         public static string ssidUrl = string.Empty;
     }
 
-    public class MyApp : Xamarin.Forms.Application
+    public class MyApp : global::Xamarin.Forms.Application
     {
         public static string url = "https://portal.example/";
         public static WebView webView;
@@ -161,7 +161,7 @@ namespace LannoVia.Droid
             AndroidPlaystoreAudit.Instance.TimeUntilPrompt = TimeSpan.Zero;
             AndroidPlaystoreAudit.Instance.IgnoreAppVersions = false;
 
-            var webview1 = new Android.Webkit.WebView(Xamarin.Forms.Forms.Context);
+            var webview1 = new Android.Webkit.WebView(global::Xamarin.Forms.Forms.Context);
             // This throwaway native WebView exists only to clear the shared WebView cache before
             // the portal loads.
             webview1.ClearCache(true);

@@ -131,7 +131,7 @@ namespace Com.Melsarel.Iot.Esptouch {
 		/// when Java calls isCancelled.
 		/// </summary>
 		[global::Android.Runtime.Register ("isCancelled", "()Z", "GetIsCancelledHandler")]
-		public virtual bool IsCancelled {
+		public virtual unsafe bool IsCancelled {
 			[global::Android.Runtime.Register ("isCancelled", "()Z", "GetIsCancelledHandler")]
 			get {
 				const string __id = "isCancelled.()Z";
