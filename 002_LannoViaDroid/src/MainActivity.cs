@@ -191,9 +191,8 @@ namespace LannoVia.Droid
             {
                 if (access == NetworkAccess.Internet)
                 {
-                    // Setting the same source again makes the web view reload the page once the
-                    // internet is back.
-                    webView.Source = webView.Source;
+                    // Reloads the page once the internet is back.
+                    webView.Reload();
                 }
             }
 

@@ -134,7 +134,7 @@ namespace Android.App
 
     public class Application : Context
     {
-        public static new Context Context => Phone.Current.ApplicationContext;
+        public static Context Context => Phone.Current.ApplicationContext;
     }
 
     // The phone drives the lifecycle through the internal Perform... calls.

@@ -28,7 +28,7 @@ namespace StandIns
         NetworkAccess network = NetworkAccess.Internet;
         Thread mainThread;
 
-        public static Phone Current { get; private set; }
+        public static new Phone Current { get; private set; }
 
         // dataDir: the app-data folder, where the settings live; by default the setting
         // PHONE_DATA_DIR, else a folder under the user's local application data.
@@ -42,6 +42,7 @@ namespace StandIns
             declared = manifest.Elements("uses-permission").Select(e => (string)e.Attribute(android + "name")).ToHashSet();
             DataDir = dataDir ?? Environment.GetEnvironmentVariable("PHONE_DATA_DIR")
                 ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "lannovia-phone");
+            Current?.Close();
             Current = this;
         }
 
