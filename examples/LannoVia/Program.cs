@@ -6,6 +6,7 @@ using StandIns;
 using Xamarin.Essentials;
 
 var phone = new Phone(typeof(LannoVia.Droid.MainActivity).Assembly);
+EspDevices devices = null;
 phone.Showing += Console.WriteLine;
 phone.Launch();
 for (string line; (line = Console.ReadLine()) != null && line.Trim() != "quit";) {
@@ -24,6 +25,7 @@ for (string line; (line = Console.ReadLine()) != null && line.Trim() != "quit";)
         case "accept": phone.Accept(); break;
         case "decline": phone.Decline(); break;
         case "tap": phone.Tap(int.Parse(words[1])); break;
+        case "esp": devices?.Dispose(); devices = new EspDevices(words[1..]); break;
         case "redirect": phone.Redirect(words[1]); break;
         case "sleep": phone.Sleep(); break;
         case "resume": phone.Resume(); break;

@@ -83,9 +83,11 @@ namespace Android.Runtime
             }
         }
 
+        // Bindings reference this assembly, so only their types are searched.
         static Type FindManagedPeerType(string jniName) =>
-            AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes())
-                .First(t => t.GetCustomAttribute<RegisterAttribute>(false)?.Name == jniName);
+            AppDomain.CurrentDomain.GetAssemblies()
+                .Where(a => a.GetReferencedAssemblies().Any(n => n.Name == typeof(JavaVM).Assembly.GetName().Name))
+                .SelectMany(a => a.GetTypes()).First(t => t.GetCustomAttribute<RegisterAttribute>(false)?.Name == jniName);
 
         // Creates the Java object of a class: a stand-in type, or for a "mono/..." class a proxy
         // for the managed peer that will be bound to it, implementing the peer's Java interfaces.

@@ -1,0 +1,55 @@
+// Stand-in for ESP devices waiting to be provisioned: it answers each ESPtouch datagram on UDP
+// 7001 (at ESPTOUCH_HOST, else any address) with a reply per device, sent to the phone's UDP
+// 18266: the check byte, the device's BSSID and its IPv4 address. One stand-in can stand for
+// several devices.
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using com.melsarel.iot.esptouch;
+
+namespace StandIns
+{
+    public sealed class EspDevices : IDisposable
+    {
+        readonly UdpClient socket = new UdpClient();
+        readonly byte[][] bssids;
+
+        // bssids: 12 hex digits each, with or without colons.
+        public EspDevices(params string[] bssids)
+        {
+            this.bssids = bssids.Select(b => Convert.FromHexString(b.Replace(":", ""))).ToArray();
+            var host = Environment.GetEnvironmentVariable("ESPTOUCH_HOST");
+            socket.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            socket.Client.Bind(new IPEndPoint(string.IsNullOrEmpty(host) ? IPAddress.Any : IPAddress.Parse(host), EsptouchTask.DevicePort));
+            new Thread(Answer) { IsBackground = true }.Start();
+        }
+
+        void Answer()
+        {
+            try {
+                while (true) {
+                    var from = new IPEndPoint(IPAddress.Any, 0);
+                    var datagram = socket.Receive(ref from);
+                    // Closing the socket ends a waiting Receive with an empty datagram.
+                    if (datagram.Length < 3 || datagram.Length < 3 + datagram[1])
+                        continue;
+                    int ssidLength = datagram[1], passwordLength = datagram[2 + ssidLength];
+                    if (datagram[0] != EsptouchTask.CheckByte(ssidLength, passwordLength))
+                        continue;
+                    var address = ((IPEndPoint)socket.Client.LocalEndPoint).Address;
+                    address = address.Equals(IPAddress.Any) ? IPAddress.Loopback : address;
+                    foreach (var bssid in bssids) {
+                        var reply = new[] { datagram[0] }.Concat(bssid).Concat(address.GetAddressBytes()).ToArray();
+                        socket.Send(reply, reply.Length, new IPEndPoint(from.Address, EsptouchTask.ReplyPort));
+                    }
+                }
+            } catch (ObjectDisposedException) {
+            } catch (SocketException) {
+            }
+        }
+
+        public void Dispose() => socket.Close();
+    }
+}
