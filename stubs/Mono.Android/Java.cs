@@ -69,7 +69,11 @@ namespace Java.Lang
             var type = TypeManager.GetJavaToManagedType(JavaVM.ClassName(javaObject.GetType()));
             if (type == null || !typeof(T).IsAssignableFrom(type))
                 type = typeof(T).IsInterface ? typeof(T).Assembly.GetType(typeof(T).GetCustomAttribute<RegisterAttribute>().Connector, true) : typeof(T);
-            return (T)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { handle, transfer }, null);
+            try {
+                return (T)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { handle, transfer }, null);
+            } catch (TargetInvocationException e) {
+                throw e.InnerException;
+            }
         }
     }
 }

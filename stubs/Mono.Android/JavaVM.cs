@@ -68,7 +68,7 @@ namespace Android.Runtime
                 return peers.TryGetValue(javaObject, out var peer) ? peer : null;
         }
 
-        public static string ClassName(Type type) => type.FullName.Replace('.', '/');
+        public static string ClassName(Type type) => type == typeof(string) ? "java/lang/String" : type.FullName.Replace('.', '/');
 
         public static Type FindClass(string jniName)
         {

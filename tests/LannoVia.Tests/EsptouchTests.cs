@@ -71,6 +71,13 @@ namespace LannoVia.Tests
         }
 
         [Fact]
+        public void ResultOfAnotherJavaTypeIsRefused()
+        {
+            var handle = Android.Runtime.JNIEnv.NewString("not a result");
+            Assert.Throws<InvalidCastException>(() => Java.Lang.Object.GetObject<IEsptouchResult>(handle, Android.Runtime.JniHandleOwnership.DoNotTransfer));
+        }
+
+        [Fact]
         public void InterruptCancelsTheTask()
         {
             var task = NewTask();
