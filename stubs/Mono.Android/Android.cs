@@ -36,7 +36,7 @@ namespace Android.OS
 
 namespace Android.Content.PM
 {
-    public enum LaunchMode { Multiple = 0, SingleTop = 1 }
+    public enum LaunchMode { SingleTop = 1 }
 
     [Flags]
     public enum ConfigChanges { Orientation = 128, ScreenSize = 1024 }

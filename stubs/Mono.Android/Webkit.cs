@@ -2,17 +2,13 @@
 // thread, asking its client first, and the CookieManager keeps cookies per host in memory.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Android.Content;
 using StandIns;
 
 namespace Android.Webkit
 {
-    public class WebResourceResponse : Java.Lang.Object
-    {
-        public WebResourceResponse(string mimeType, string encoding, Stream data) { }
-    }
+    public class WebResourceResponse : Java.Lang.Object { }
 
     public class WebViewClient : Java.Lang.Object
     {
