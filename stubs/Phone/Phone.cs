@@ -68,7 +68,7 @@ namespace StandIns
         public NetworkAccess Network {
             get => network;
             // Each change raises ConnectivityChanged on the main thread, as Android's broadcast does.
-            set { network = value; Post(() => Connectivity.OnChanged(value)); RunUntilIdle(); }
+            set { network = value; Do(() => Connectivity.OnChanged(value)); }
         }
 
         public void SetWifi(string ssid, string bssid, int mhz) => (Ssid, Bssid, Mhz) = (ssid, bssid, mhz);
