@@ -57,17 +57,17 @@ namespace LannoVia.Tests
         {
             using var esp = new EspDevices("18fe34a1b2c3", "18fe34a1b2c4");
             var task = NewTask();
-            int events = 0;
-            EventHandler<EsptouchEventArgs> counter = (sender, e) => { Assert.Same(task, sender); events++; };
+            var answered = new System.Collections.Generic.List<string>();
+            EventHandler<EsptouchEventArgs> counter = (sender, e) => { Assert.Same(task, sender); answered.Add(e.P0.Bssid); };
             task.Esptouch += counter;
 
             var results = task.ExecuteForResults(2);
             Assert.Equal(new[] { "18fe34a1b2c3", "18fe34a1b2c4" }, results.Select(r => r.Bssid).OrderBy(b => b));
-            Assert.Equal(2, events);
+            Assert.Equal(new[] { "18fe34a1b2c3", "18fe34a1b2c4" }, answered.OrderBy(b => b));
 
             task.Esptouch -= counter;
             Assert.Equal(2, task.ExecuteForResults(2).Count);
-            Assert.Equal(2, events);
+            Assert.Equal(2, answered.Count);
         }
 
         [Fact]

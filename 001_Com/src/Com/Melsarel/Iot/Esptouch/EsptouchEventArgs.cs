@@ -13,5 +13,8 @@ namespace Com.Melsarel.Iot.Esptouch {
 			this.p0 = p0;
 		}
 		global::Com.Melsarel.Iot.Esptouch.IEsptouchResult p0;
+		public global::Com.Melsarel.Iot.Esptouch.IEsptouchResult P0 {
+			get { return p0; }
+		}
 	}
 }
