@@ -4,7 +4,8 @@ using System;
 using Com.Melsarel.Iot.Esptouch;
 using StandIns;
 
-if (args.Length < 4) {
+if (args.Length < 4)
+{
     Console.Error.WriteLine("usage: SSID BSSID PASSWORD DEVICE_BSSID...");
     return 2;
 }

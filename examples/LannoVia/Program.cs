@@ -9,9 +9,11 @@ var phone = new Phone(typeof(LannoVia.Droid.MainActivity).Assembly);
 EspDevices devices = null;
 phone.Showing += Console.WriteLine;
 phone.Launch();
-for (string line; (line = Console.ReadLine()) != null && line.Trim() != "quit";) {
+for (string line; (line = Console.ReadLine()) != null && line.Trim() != "quit";)
+{
     var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-    switch (words.Length == 0 ? "" : words[0]) {
+    switch (words.Length == 0 ? "" : words[0])
+    {
         case "": break;
         case "sdk": phone.Sdk = int.Parse(words[1]); break;
         case "wifi": phone.SetWifi(words[1], words[2], int.Parse(words[3])); break;

@@ -86,23 +86,29 @@ namespace com.melsarel.iot.esptouch
             var timeout = int.Parse(Environment.GetEnvironmentVariable("ESPTOUCH_TIMEOUT_MS") ?? "58000");
             var results = new java.util.ArrayList();
             var found = new HashSet<string>();
-            using (var socket = new UdpClient()) {
+            using (var socket = new UdpClient())
+            {
                 socket.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
                 socket.Client.Bind(new IPEndPoint(IPAddress.Any, ReplyPort));
                 socket.EnableBroadcast = true;
                 socket.Client.ReceiveTimeout = 100;
                 var clock = Stopwatch.StartNew();
-                while (!cancelled && results.Count < expectResultCount && clock.ElapsedMilliseconds < timeout) {
+                while (!cancelled && results.Count < expectResultCount && clock.ElapsedMilliseconds < timeout)
+                {
                     socket.Send(datagram, datagram.Length, target);
                     var from = new IPEndPoint(IPAddress.Any, 0);
                     byte[] reply;
-                    try {
+                    try
+                    {
                         reply = socket.Receive(ref from);
-                    } catch (SocketException) {
+                    }
+                    catch (SocketException)
+                    {
                         continue;
                     }
                     var bssid = reply.Length == 11 && reply[0] == datagram[0] ? Convert.ToHexString(reply, 1, 6).ToLowerInvariant() : null;
-                    if (bssid != null && found.Add(bssid)) {
+                    if (bssid != null && found.Add(bssid))
+                    {
                         var result = new EsptouchResult(true, bssid, new java.net.InetAddress(new IPAddress(reply.AsSpan(7, 4))), false);
                         results.Add(result);
                         listener?.onEsptouchResultAdded(result);

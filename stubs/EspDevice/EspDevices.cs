@@ -28,8 +28,10 @@ namespace StandIns
 
         void Answer()
         {
-            try {
-                while (true) {
+            try
+            {
+                while (true)
+                {
                     var from = new IPEndPoint(IPAddress.Any, 0);
                     var datagram = socket.Receive(ref from);
                     // Closing the socket ends a waiting Receive with an empty datagram.
@@ -40,13 +42,18 @@ namespace StandIns
                         continue;
                     var address = ((IPEndPoint)socket.Client.LocalEndPoint).Address;
                     address = address.Equals(IPAddress.Any) ? IPAddress.Loopback : address;
-                    foreach (var bssid in bssids) {
+                    foreach (var bssid in bssids)
+                    {
                         var reply = new[] { datagram[0] }.Concat(bssid).Concat(address.GetAddressBytes()).ToArray();
                         socket.Send(reply, reply.Length, new IPEndPoint(from.Address, EsptouchTask.ReplyPort));
                     }
                 }
-            } catch (ObjectDisposedException) {
-            } catch (SocketException) {
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            catch (SocketException)
+            {
             }
         }
 

@@ -230,12 +230,15 @@ namespace Android.Net.Wifi
     // or with location off.
     public class WifiManager : Java.Lang.Object
     {
-        public WifiInfo ConnectionInfo {
-            get {
+        public WifiInfo ConnectionInfo
+        {
+            get
+            {
                 var phone = Phone.Current;
                 bool hidden = phone.Sdk >= 27 && (!phone.LocationOn || !phone.Granted.Contains(Manifest.Permission.AccessCoarseLocation));
                 return phone.Ssid == null ? new WifiInfo { SSID = "<unknown ssid>", Frequency = -1 }
-                    : new WifiInfo {
+                    : new WifiInfo
+                    {
                         SSID = hidden ? "<unknown ssid>" : "\"" + phone.Ssid + "\"",
                         BSSID = hidden ? "02:00:00:00:00:00" : phone.Bssid,
                         Frequency = phone.Mhz,

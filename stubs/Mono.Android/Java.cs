@@ -61,7 +61,8 @@ namespace Java.Lang
             if (handle == IntPtr.Zero)
                 return null;
             var javaObject = JavaVM.Target(handle);
-            if (JavaVM.PeerOf(javaObject) is T peer) {
+            if (JavaVM.PeerOf(javaObject) is T peer)
+            {
                 if (transfer == JniHandleOwnership.TransferLocalRef)
                     JavaVM.DeleteReference(handle);
                 return peer;
@@ -69,9 +70,12 @@ namespace Java.Lang
             var type = TypeManager.GetJavaToManagedType(JavaVM.ClassName(javaObject.GetType()));
             if (type == null || !typeof(T).IsAssignableFrom(type))
                 type = typeof(T).IsInterface ? typeof(T).Assembly.GetType(typeof(T).GetCustomAttribute<RegisterAttribute>().Connector, true) : typeof(T);
-            try {
+            try
+            {
                 return (T)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { handle, transfer }, null);
-            } catch (TargetInvocationException e) {
+            }
+            catch (TargetInvocationException e)
+            {
                 throw e.InnerException;
             }
         }
@@ -179,7 +183,8 @@ namespace Java.Interop
         public static void AddEventHandler<TInterface, TImplementor>(ref WeakReference implementor, Func<TImplementor> creator, Action<TInterface> setListener, Action<TImplementor> add)
             where TImplementor : Java.Lang.Object, TInterface
         {
-            if (!(implementor?.Target is TImplementor handler)) {
+            if (!(implementor?.Target is TImplementor handler))
+            {
                 handler = creator();
                 implementor = new WeakReference(handler, true);
                 setListener(handler);
@@ -193,7 +198,8 @@ namespace Java.Interop
             if (!(implementor?.Target is TImplementor handler))
                 return;
             remove(handler);
-            if (empty(handler)) {
+            if (empty(handler))
+            {
                 unsetListener(handler);
                 implementor = null;
                 handler.Dispose();

@@ -35,7 +35,8 @@ namespace Android.Runtime
         {
             if (value == null)
                 return IntPtr.Zero;
-            lock (gate) {
+            lock (gate)
+            {
                 var handle = (IntPtr)(++lastReference);
                 references[handle] = value;
                 return handle;
@@ -72,8 +73,10 @@ namespace Android.Runtime
 
         public static Type FindClass(string jniName)
         {
-            lock (gate) {
-                if (!classes.TryGetValue(jniName, out var type)) {
+            lock (gate)
+            {
+                if (!classes.TryGetValue(jniName, out var type))
+                {
                     var name = jniName.Replace('/', '.').Replace('$', '+');
                     type = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).FirstOrDefault(t => t != null)
                         ?? throw new TypeLoadException("java.lang.NoClassDefFoundError: " + jniName);
@@ -93,7 +96,8 @@ namespace Android.Runtime
         // for the managed peer that will be bound to it, implementing the peer's Java interfaces.
         public static object NewObject(string jniName, string signature, Func<int, long> argument)
         {
-            if (jniName.StartsWith("mono/")) {
+            if (jniName.StartsWith("mono/"))
+            {
                 var javaInterface = FindManagedPeerType(jniName).GetInterfaces()
                     .Select(i => i.GetCustomAttribute<RegisterAttribute>()).First(r => r != null).Name;
                 return DispatchProxy.Create(FindClass(javaInterface), typeof(ManagedPeerProxy));
@@ -107,7 +111,8 @@ namespace Android.Runtime
         public static IntPtr MethodId(Type type, string name, string signature)
         {
             FindMethod(type, name, ParameterTypes(signature));
-            lock (gate) {
+            lock (gate)
+            {
                 methodIds.Add((name, signature));
                 return (IntPtr)methodIds.Count;
             }
@@ -125,9 +130,12 @@ namespace Android.Runtime
         public static object Call(object target, string name, string signature, Func<int, long> argument)
         {
             var types = ParameterTypes(signature);
-            try {
+            try
+            {
                 return FindMethod(target.GetType(), name, types).Invoke(target, Arguments(types, argument));
-            } catch (TargetInvocationException e) {
+            }
+            catch (TargetInvocationException e)
+            {
                 throw e.InnerException;
             }
         }
@@ -140,7 +148,8 @@ namespace Android.Runtime
         static List<string> ParameterTypes(string signature)
         {
             var types = new List<string>();
-            for (int i = 1; signature[i] != ')';) {
+            for (int i = 1; signature[i] != ')';)
+            {
                 int start = i;
                 while (signature[i] == '[')
                     i++;
@@ -151,7 +160,8 @@ namespace Android.Runtime
         }
 
         static bool Matches(ParameterInfo[] parameters, List<string> types) =>
-            parameters.Length == types.Count && parameters.Select((p, i) => types[i] switch {
+            parameters.Length == types.Count && parameters.Select((p, i) => types[i] switch
+            {
                 "Z" => p.ParameterType == typeof(bool),
                 "I" => p.ParameterType == typeof(int),
                 "[B" => p.ParameterType == typeof(byte[]),
@@ -160,7 +170,8 @@ namespace Android.Runtime
             }).All(ok => ok);
 
         static object[] Arguments(List<string> types, Func<int, long> argument) =>
-            types.Select((type, i) => type switch {
+            types.Select((type, i) => type switch
+            {
                 "Z" => (object)(argument(i) != 0),
                 "I" => (int)argument(i),
                 _ => Target((IntPtr)argument(i)),
@@ -180,20 +191,29 @@ namespace Android.Runtime
                     .GetMethod(connector[0], BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).Invoke(null, null);
                 var handles = new List<IntPtr> { NewReference(this) };
                 var arguments = new List<object> { IntPtr.Zero, handles[0] };
-                foreach (var arg in args) {
-                    if (arg is bool || arg is int) {
+                foreach (var arg in args)
+                {
+                    if (arg is bool || arg is int)
+                    {
                         arguments.Add(arg);
-                    } else {
+                    }
+                    else
+                    {
                         handles.Add(NewReference(arg));
                         arguments.Add(handles[handles.Count - 1]);
                     }
                 }
-                try {
+                try
+                {
                     var result = callback.DynamicInvoke(arguments.ToArray());
                     return result is IntPtr handle && method.ReturnType != typeof(IntPtr) ? Target(handle) : result;
-                } catch (TargetInvocationException e) {
+                }
+                catch (TargetInvocationException e)
+                {
                     throw e.InnerException;
-                } finally {
+                }
+                finally
+                {
                     handles.ForEach(DeleteReference);
                 }
             }

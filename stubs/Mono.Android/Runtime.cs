@@ -55,7 +55,8 @@ namespace Android.Runtime
             if (updated)
                 return;
             updated = true;
-            foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies()) {
+            foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
                 var designer = assembly.GetCustomAttribute<ResourceDesignerAttribute>();
                 if (designer != null && designer.IsApplication)
                     assembly.GetType(designer.FullName, true).GetMethod("UpdateIdValues").Invoke(null, null);
@@ -151,7 +152,8 @@ namespace Android.Runtime
             return JavaVM.NewReference(javaList);
         }
 
-        public T this[int index] {
+        public T this[int index]
+        {
             get => GetObject<T>(JavaVM.NewReference(Items[index]), JniHandleOwnership.TransferLocalRef);
             set => Items[index] = JavaObject(value);
         }

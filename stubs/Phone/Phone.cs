@@ -65,7 +65,8 @@ namespace StandIns
         internal Android.Webkit.WebView Page { get; set; }
         internal bool OnMainThread => Thread.CurrentThread == mainThread;
 
-        public NetworkAccess Network {
+        public NetworkAccess Network
+        {
             get => network;
             // Each change raises ConnectivityChanged on the main thread, as Android's broadcast does.
             set { network = value; Do(() => Connectivity.OnChanged(value)); }
@@ -93,7 +94,8 @@ namespace StandIns
         public void Wait(int milliseconds)
         {
             var end = DateTime.UtcNow.AddMilliseconds(milliseconds);
-            for (TimeSpan left; (left = end - DateTime.UtcNow) > TimeSpan.Zero;) {
+            for (TimeSpan left; (left = end - DateTime.UtcNow) > TimeSpan.Zero;)
+            {
                 if (queue.TryTake(out var action, left))
                     Run(action);
             }
@@ -105,9 +107,12 @@ namespace StandIns
             var previous = SynchronizationContext.Current;
             mainThread = Thread.CurrentThread;
             SetSynchronizationContext(this);
-            try {
+            try
+            {
                 action();
-            } finally {
+            }
+            finally
+            {
                 SetSynchronizationContext(previous);
             }
         }
@@ -119,7 +124,8 @@ namespace StandIns
         }
 
         // Creates the activity marked MainLauncher, then OnCreate and start.
-        public void Launch() => Do(() => {
+        public void Launch() => Do(() =>
+        {
             Android.Runtime.ResourceIdManager.UpdateIdValues();
             var main = app.GetTypes().Single(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
             Create(main, new Intent(ApplicationContext, main));
@@ -168,12 +174,16 @@ namespace StandIns
         // http(s) to the browser and market: to the store.
         internal void StartActivity(Intent intent)
         {
-            if (intent.Component != null) {
+            if (intent.Component != null)
+            {
                 var running = activities.FindLastIndex(a => a.GetType() == intent.Component);
-                if (running >= 0 && intent.Flags.HasFlag(ActivityFlags.ClearTop | ActivityFlags.SingleTop)) {
+                if (running >= 0 && intent.Flags.HasFlag(ActivityFlags.ClearTop | ActivityFlags.SingleTop))
+                {
                     activities.RemoveRange(running + 1, activities.Count - running - 1);
                     activities[running].PerformNewIntent(intent);
-                } else {
+                }
+                else
+                {
                     Create(intent.Component, intent);
                 }
                 return;
@@ -202,11 +212,14 @@ namespace StandIns
         // A permission that the manifest doesn't declare is denied at once.
         internal void RequestPermissions(Activity activity, string[] permissions, int code)
         {
-            if (permissions.All(declared.Contains)) {
+            if (permissions.All(declared.Contains))
+            {
                 permissionRequest = (activity, permissions, code);
                 foreach (var permission in permissions)
                     Show("permission: " + permission);
-            } else {
+            }
+            else
+            {
                 Post(() => activity.OnRequestPermissionsResult(code, permissions, permissions.Select(_ => Permission.Denied).ToArray()));
             }
         }
@@ -215,8 +228,10 @@ namespace StandIns
 
         public void Deny() => AnswerPermissions(false);
 
-        void AnswerPermissions(bool grant) => Do(() => {
-            if (permissionRequest is var (activity, permissions, code)) {
+        void AnswerPermissions(bool grant) => Do(() =>
+        {
+            if (permissionRequest is var (activity, permissions, code))
+            {
                 permissionRequest = null;
                 if (grant)
                     Granted.UnionWith(permissions);
@@ -234,8 +249,10 @@ namespace StandIns
 
         public void Decline() => AnswerLocationDialog(false);
 
-        void AnswerLocationDialog(bool accept) => Do(() => {
-            if (locationDialog is var (activity, code)) {
+        void AnswerLocationDialog(bool accept) => Do(() =>
+        {
+            if (locationDialog is var (activity, code))
+            {
                 locationDialog = null;
                 LocationOn |= accept;
                 activity.PerformActivityResult(code, accept ? Result.Ok : Result.Canceled);

@@ -73,7 +73,8 @@ namespace Xamarin.Auth
         public virtual void OnPageLoading(Uri url)
         {
             var properties = new Dictionary<string, string>();
-            foreach (var part in (url.Query.TrimStart('?') + "&" + url.Fragment.TrimStart('#')).Split('&', StringSplitOptions.RemoveEmptyEntries)) {
+            foreach (var part in (url.Query.TrimStart('?') + "&" + url.Fragment.TrimStart('#')).Split('&', StringSplitOptions.RemoveEmptyEntries))
+            {
                 var pair = part.Split('=', 2);
                 properties[Uri.UnescapeDataString(pair[0])] = pair.Length > 1 ? Uri.UnescapeDataString(pair[1].Replace('+', ' ')) : "";
             }

@@ -48,8 +48,12 @@ namespace Xamarin.Forms
             public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
             public string GetHash(string input) => GetMD5Hash(input);
             public string GetMD5Hash(string input) => Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(input))).ToLowerInvariant();
-            public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch {
-                NamedSize.Micro => 10, NamedSize.Small => 12, NamedSize.Large => 22, _ => 14,
+            public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
+            {
+                NamedSize.Micro => 10,
+                NamedSize.Small => 12,
+                NamedSize.Large => 22,
+                _ => 14,
             };
             public Color GetNamedColor(string name) => Color.Default;
             public void OpenUriAction(Uri uri) => Context.StartActivity(new global::Android.Content.Intent(global::Android.Content.Intent.ActionView).SetData(global::Android.Net.Uri.Parse(uri.AbsoluteUri)));
@@ -94,11 +98,13 @@ namespace Xamarin.Forms.Platform.Android
 
         protected virtual void OnElementChanged(ElementChangedEventArgs<WebView> e)
         {
-            if (e.OldElement != null) {
+            if (e.OldElement != null)
+            {
                 e.OldElement.PropertyChanged -= OnElementPropertyChanged;
                 ((IWebViewController)e.OldElement).ReloadRequested -= OnReloadRequested;
             }
-            if (e.NewElement != null) {
+            if (e.NewElement != null)
+            {
                 Control ??= new global::Android.Webkit.WebView(context);
                 e.NewElement.PropertyChanged += OnElementPropertyChanged;
                 ((IWebViewController)e.NewElement).ReloadRequested += OnReloadRequested;
@@ -128,7 +134,8 @@ namespace Xamarin.Forms.Platform.Android
         protected void LoadApplication(Application application)
         {
             this.application = application;
-            if ((application.MainPage as ContentPage)?.Content is WebView webView) {
+            if ((application.MainPage as ContentPage)?.Content is WebView webView)
+            {
                 var renderer = (WebViewRenderer)Activator.CreateInstance(Registrar.Registered.GetHandlerType(typeof(WebView)));
                 renderer.SetElement(webView);
             }

@@ -67,7 +67,8 @@ namespace Android.Gms.Location
         public Task<LocationSettingsResponse> CheckLocationSettingsAsync(LocationSettingsRequest request)
         {
             var result = new TaskCompletionSource<LocationSettingsResponse>();
-            Phone.Current.Post(() => {
+            Phone.Current.Post(() =>
+            {
                 if (Phone.Current.LocationOn)
                     result.SetResult(new LocationSettingsResponse());
                 else

@@ -23,7 +23,8 @@ namespace LannoVia.Tests
         // Restarts the app until the rating prompt shows; the count of launches, or 0.
         static int LaunchesUntilPrompt(Phone phone)
         {
-            for (int launches = 1; launches <= 12; launches++) {
+            for (int launches = 1; launches <= 12; launches++)
+            {
                 phone.Shown.Clear();
                 phone.Restart();
                 if (phone.Shown.Any(s => s.StartsWith("dialog:")))

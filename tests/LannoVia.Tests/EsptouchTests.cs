@@ -21,12 +21,15 @@ namespace LannoVia.Tests
             var phone = AppTests.Launch();
             phone.SetWifi("Office", "aa:bb:cc:dd:ee:01", 2437);
             phone.Sdk = 26;
-            try {
+            try
+            {
                 phone.Open("https://portal.example/smart-config-waiting?password=secret");
                 for (int i = 0; i < 100 && !phone.Shown.Last().Contains("smart-config-response"); i++)
                     phone.Wait(100);
                 return phone.Shown.Last();
-            } finally {
+            }
+            finally
+            {
                 Environment.SetEnvironmentVariable("ESPTOUCH_TIMEOUT_MS", null);
             }
         }
