@@ -26,7 +26,8 @@ namespace Android.Webkit
 
         public void SetWebViewClient(WebViewClient client) => this.client = client;
 
-        public void ClearCache(bool includeDiskFiles) => Phone.Current.WebCache.Clear();
+        // The stand-in loads no content, so it keeps no cache to clear.
+        public void ClearCache(bool includeDiskFiles) { }
 
         public void LoadUrl(string url)
         {
@@ -36,11 +37,10 @@ namespace Android.Webkit
 
         public void Reload() => Phone.Current.Post(() => Load(Url, true));
 
-        // A request that the client doesn't answer itself counts as loaded.
+        // The client sees each request first; the page then counts as loaded.
         void Load(string url, bool isReload)
         {
-            if (client.ShouldInterceptRequest(this, url) == null)
-                Phone.Current.WebCache.Add(url);
+            client.ShouldInterceptRequest(this, url);
             Url = url;
             Phone.Current.Show("webview: " + url + (isReload ? " (reload)" : ""));
             client.DoUpdateVisitedHistory(this, url, isReload);

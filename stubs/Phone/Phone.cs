@@ -60,7 +60,6 @@ namespace StandIns
         public IReadOnlyList<Activity> Activities => activities;
         public Context ApplicationContext { get; } = new Android.App.Application();
         internal Android.Webkit.CookieManager Cookies { get; private set; } = new Android.Webkit.CookieManager();
-        internal HashSet<string> WebCache { get; } = new HashSet<string>();
         internal AlertDialog Dialog { get; set; }
         internal Android.Webkit.WebView Page { get; set; }
         internal bool OnMainThread => Thread.CurrentThread == mainThread;

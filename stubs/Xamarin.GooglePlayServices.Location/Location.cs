@@ -41,21 +41,15 @@ namespace Android.Gms.Location
     {
         public const int PriorityHighAccuracy = 100;
 
-        public int Priority { get; private set; }
-
-        public LocationRequest SetPriority(int priority) { Priority = priority; return this; }
+        public LocationRequest SetPriority(int priority) => this;
     }
 
     public class LocationSettingsRequest : Java.Lang.Object
     {
-        public LocationRequest[] Requests { get; private set; }
-
         public class Builder : Java.Lang.Object
         {
-            readonly System.Collections.Generic.List<LocationRequest> requests = new System.Collections.Generic.List<LocationRequest>();
-
-            public Builder AddLocationRequest(LocationRequest request) { requests.Add(request); return this; }
-            public LocationSettingsRequest Build() => new LocationSettingsRequest { Requests = requests.ToArray() };
+            public Builder AddLocationRequest(LocationRequest request) => this;
+            public LocationSettingsRequest Build() => new LocationSettingsRequest();
         }
     }
 
