@@ -104,14 +104,14 @@ namespace LannoVia.Droid
                 // "&unsupported=true" appended, e.g. ssidUrl + "Office&unsupported=true".
                 if (wifiManager != null && wifiManager.ConnectionInfo?.Frequency >= 2500)
                 {
-                    MyApp.webView.Source = ssidUrl + ssid + "&unsupported=true";
+                    MyApp.webView.Source = ssidUrl + Uri.EscapeDataString(ssid) + "&unsupported=true";
                     return;
                 }
             }
 
-            // ssidUrl is expected to end in a query parameter, since the SSID is appended raw and
-            // is not URL-encoded.
-            MyApp.webView.Source = ssidUrl + ssid;
+            // ssidUrl is expected to end in a query parameter, since the SSID is appended to it
+            // URL-encoded.
+            MyApp.webView.Source = ssidUrl + Uri.EscapeDataString(ssid);
         }
 
         public static Activity mainActivity = null;
@@ -206,7 +206,11 @@ namespace LannoVia.Droid
             var cookies = CrossSettings.Current.GetValueOrDefault("Cookies", (string)null);
             if (cookies != null && cookies.Length > 0)
             {
-                CookieManager.Instance.SetCookie(url, cookies);
+                // The saved value holds every cookie ("a=1; b=2"), and SetCookie takes one.
+                foreach (var cookie in cookies.Split(';'))
+                {
+                    CookieManager.Instance.SetCookie(url, cookie.Trim());
+                }
             }
 
             base.OnStart();
@@ -217,7 +221,11 @@ namespace LannoVia.Droid
             var cookies = CrossSettings.Current.GetValueOrDefault("Cookies", (string)null);
             if (cookies != null && cookies.Length > 0)
             {
-                CookieManager.Instance.SetCookie(url, cookies);
+                // The saved value holds every cookie ("a=1; b=2"), and SetCookie takes one.
+                foreach (var cookie in cookies.Split(';'))
+                {
+                    CookieManager.Instance.SetCookie(url, cookie.Trim());
+                }
             }
 
             base.OnResume();

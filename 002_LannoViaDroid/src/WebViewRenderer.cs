@@ -119,11 +119,11 @@ namespace LannoVia.Droid
                 if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop &&
                     (view.Context.GetSystemService(Context.WifiService) as WifiManager)?.ConnectionInfo?.Frequency >= 2500)
                 {
-                    formsWebView.Source = $"{url}?ssid={ssid}&unsupported=true";
+                    formsWebView.Source = $"{url}?ssid={Uri.EscapeDataString(ssid)}&unsupported=true";
                 }
                 else
                 {
-                    formsWebView.Source = $"{url}?ssid={ssid}";
+                    formsWebView.Source = $"{url}?ssid={Uri.EscapeDataString(ssid)}";
                 }
                 return;
             }
@@ -132,8 +132,8 @@ namespace LannoVia.Droid
                 var ssid = (view.Context.GetSystemService(Context.WifiService) as WifiManager)?.ConnectionInfo?.SSID?.Replace("\"", String.Empty)?.Trim();
                 var bssid = (view.Context.GetSystemService(Context.WifiService) as WifiManager)?.ConnectionInfo?.BSSID;
                 // Everything after "password=" up to the end of the URL is taken as the password,
-                // with no decoding. 9 is the length of "password=".
-                var password = url.Substring(url.IndexOf("password=") + 9, url.Length - url.IndexOf("password=") - 9);
+                // and its %XX escapes are decoded. 9 is the length of "password=".
+                var password = Uri.UnescapeDataString(url.Substring(url.IndexOf("password=") + 9, url.Length - url.IndexOf("password=") - 9));
                 // Provisioning blocks until the device answers, so it runs off the UI thread. The
                 // page change is posted back to the main thread.
                 Task.Run(() =>

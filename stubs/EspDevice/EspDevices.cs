@@ -1,11 +1,13 @@
 // Stand-in for ESP devices waiting to be provisioned: it answers each ESPtouch datagram on UDP
 // 7001 (at ESPTOUCH_HOST, else any address) with a reply per device, sent to the phone's UDP
 // 18266: the check byte, the device's BSSID and its IPv4 address. One stand-in can stand for
-// several devices.
+// several devices. Given the Wi-Fi's password, a device answers only a datagram that carries it,
+// as a device that could not join the Wi-Fi stays silent.
 using System;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using com.melsarel.iot.esptouch;
 
@@ -15,6 +17,9 @@ namespace StandIns
     {
         readonly UdpClient socket = new UdpClient();
         readonly byte[][] bssids;
+
+        // The password of the Wi-Fi the devices join; null: any password joins.
+        public string WifiPassword { get; set; }
 
         // bssids: 12 hex digits each, with or without colons.
         public EspDevices(params string[] bssids)
@@ -39,6 +44,8 @@ namespace StandIns
                         continue;
                     int ssidLength = datagram[1], passwordLength = datagram[2 + ssidLength];
                     if (datagram[0] != EsptouchTask.CheckByte(ssidLength, passwordLength))
+                        continue;
+                    if (WifiPassword != null && WifiPassword != Encoding.UTF8.GetString(datagram, 3 + ssidLength, passwordLength))
                         continue;
                     var address = ((IPEndPoint)socket.Client.LocalEndPoint).Address;
                     address = address.Equals(IPAddress.Any) ? IPAddress.Loopback : address;

@@ -47,11 +47,12 @@ namespace LannoVia.Tests
         {
             var phone = Launch();
             CookieManager.Instance.SetCookie("https://portal.example/", "session=abc; Path=/");
+            CookieManager.Instance.SetCookie("https://portal.example/", "lang=en");
 
             phone.Sleep();
             phone.Restart();
 
-            Assert.Equal("session=abc", CookieManager.Instance.GetCookie("https://portal.example/"));
+            Assert.Equal("session=abc; lang=en", CookieManager.Instance.GetCookie("https://portal.example/"));
         }
 
         [Fact]

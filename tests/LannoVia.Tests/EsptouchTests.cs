@@ -14,16 +14,17 @@ namespace LannoVia.Tests
 
         static EsptouchTask NewTask() => new EsptouchTask("Office", "aa:bb:cc:dd:ee:01", "secret", new Android.App.Application());
 
+        // The page URL-encodes the password, the devices join only with the Wi-Fi's own.
         static string Provision(string timeoutMs, params string[] devices)
         {
             Environment.SetEnvironmentVariable("ESPTOUCH_TIMEOUT_MS", timeoutMs);
-            using var esp = new EspDevices(devices);
+            using var esp = new EspDevices(devices) { WifiPassword = "my secret+1" };
             var phone = AppTests.Launch();
             phone.SetWifi("Office", "aa:bb:cc:dd:ee:01", 2437);
             phone.Sdk = 26;
             try
             {
-                phone.Open("https://portal.example/smart-config-waiting?password=secret");
+                phone.Open("https://portal.example/smart-config-waiting?password=my%20secret%2B1");
                 for (int i = 0; i < 100 && !phone.Shown.Last().Contains("smart-config-response"); i++)
                     phone.Wait(100);
                 return phone.Shown.Last();
