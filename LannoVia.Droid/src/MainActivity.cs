@@ -3,6 +3,7 @@ using System;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
+using Android.Gms.Common;
 using Android.Gms.Common.Apis;
 using Android.Gms.Location;
 using Android.OS;
@@ -27,11 +28,11 @@ namespace LannoVia.Droid
         protected override void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data)
         {
             // Only the location-settings resolution started in OnRequestPermissionsResult uses
-            // request code 1000; a result code of -1 means the user accepted turning location on,
-            // so the SSID is read again.
-            if (requestCode == 1000 && (int)resultCode == -1)
+            // request code 1000; Result.Ok means the user accepted turning location on, so the
+            // SSID is read again.
+            if (requestCode == 1000 && resultCode == Result.Ok)
             {
-                var wifiManager = (WifiManager)Android.App.Application.Context.GetSystemService("wifi");
+                var wifiManager = (WifiManager)Android.App.Application.Context.GetSystemService(Context.WifiService);
                 var ssid = wifiManager?.ConnectionInfo?.SSID?.Trim()?.Replace("\"", string.Empty);
                 // Android reports "<unknown ssid>" when the name can't be read, which is treated
                 // the same as no Wi-Fi name at all.
@@ -44,11 +45,11 @@ namespace LannoVia.Droid
 
         public override async void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Android.Content.PM.Permission[] grantResults)
         {
-            // Runs only when the first requested permission was granted (0) and a page URL has
-            // been set in ssidUrl; otherwise nothing is navigated.
-            if (requestCode == 0 && grantResults != null && grantResults.Length > 0 && (int)grantResults[0] == 0 && !string.IsNullOrWhiteSpace(ssidUrl))
+            // Runs only when the first requested permission was granted and a page URL has been
+            // set in ssidUrl; otherwise nothing is navigated.
+            if (requestCode == 0 && grantResults != null && grantResults.Length > 0 && grantResults[0] == Permission.Granted && !string.IsNullOrWhiteSpace(ssidUrl))
             {
-                var wifiManager = (WifiManager)Android.App.Application.Context.GetSystemService("wifi");
+                var wifiManager = (WifiManager)Android.App.Application.Context.GetSystemService(Context.WifiService);
                 var ssid = wifiManager?.ConnectionInfo?.SSID?.Trim()?.Replace("\"", string.Empty);
                 // An unreadable SSID after the permission is granted is handled by asking to turn
                 // on location, and navigation then waits for OnActivityResult.
@@ -65,13 +66,13 @@ namespace LannoVia.Droid
                         var settingsClient = LocationServices.GetSettingsClient(this);
                         // If the settings check passes, no navigation follows here, because the
                         // SSID was already found unreadable.
-                        var locationSettingsResponse = await settingsClient.CheckLocationSettingsAsync(builder.Build());
+                        await settingsClient.CheckLocationSettingsAsync(builder.Build());
                     }
                     catch (ApiException ex)
                     {
-                        // Status 6 means the user can fix the settings through a system dialog;
-                        // any other status ends here without navigating.
-                        if (ex.StatusCode == 6) // ConnectionResult.ResolutionRequired
+                        // ResolutionRequired means the user can fix the settings through a system
+                        // dialog; any other status ends here without navigating.
+                        if (ex.StatusCode == CommonStatusCodes.ResolutionRequired)
                         {
                             try
                             {
@@ -97,9 +98,9 @@ namespace LannoVia.Droid
 
         private void NavigateToSSIDPage(string ssid)
         {
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
-                var wifiManager = (WifiManager)Android.App.Application.Context.GetSystemService("wifi");
+                var wifiManager = (WifiManager)Android.App.Application.Context.GetSystemService(Context.WifiService);
                 // Any frequency of 2500 MHz or more counts as 5 GHz, so the portal gets
                 // "&unsupported=true" appended, e.g. ssidUrl + "Office&unsupported=true".
                 if (wifiManager != null && wifiManager.ConnectionInfo?.Frequency >= 2500)
