@@ -138,23 +138,23 @@ namespace LannoVia.Droid
                 // page change is posted back to the main thread.
                 Task.Run(() =>
                 {
-                    IEsptouchResult esptouchReult = null;
+                    IEsptouchResult esptouchResult = null;
                     string sn = String.Empty;
                     try
                     {
                         EsptouchTask esptouchTask = new EsptouchTask(ssid, bssid, password, view.Context);
 
-                        esptouchReult = esptouchTask.ExecuteForResult();
+                        esptouchResult = esptouchTask.ExecuteForResult();
                         // The result BSSID is read as twelve hex digits with no separators. A
                         // shorter string or a null result throws, and the catch leaves the serial
                         // number empty.
                         byte[] bssidBytes = {
-                                Convert.ToByte(esptouchReult.Bssid.Substring(0,2), 16),
-                                Convert.ToByte(esptouchReult.Bssid.Substring(2,2), 16),
-                                Convert.ToByte(esptouchReult.Bssid.Substring(4,2), 16),
-                                Convert.ToByte(esptouchReult.Bssid.Substring(6,2), 16),
-                                Convert.ToByte(esptouchReult.Bssid.Substring(8,2), 16),
-                                Convert.ToByte(esptouchReult.Bssid.Substring(10,2), 16)
+                                Convert.ToByte(esptouchResult.Bssid.Substring(0,2), 16),
+                                Convert.ToByte(esptouchResult.Bssid.Substring(2,2), 16),
+                                Convert.ToByte(esptouchResult.Bssid.Substring(4,2), 16),
+                                Convert.ToByte(esptouchResult.Bssid.Substring(6,2), 16),
+                                Convert.ToByte(esptouchResult.Bssid.Substring(8,2), 16),
+                                Convert.ToByte(esptouchResult.Bssid.Substring(10,2), 16)
                                 };
                         var keyByte = bssidBytes[5];
                         // The serial number XORs each of the first five BSSID bytes with the
@@ -173,7 +173,7 @@ namespace LannoVia.Droid
                         // The response goes to the same scheme and host. "fail" is sent when there
                         // is no result or it did not succeed, and the serial number is added only
                         // on success.
-                        string responseUrl = uri.Scheme + "://" + uri.Host + "/smart-config-response?status=" + ((esptouchReult?.IsSuc ?? false) ? "success" + "&serial_number=" + sn : "fail");
+                        string responseUrl = uri.Scheme + "://" + uri.Host + "/smart-config-response?status=" + ((esptouchResult?.IsSuc ?? false) ? "success" + "&serial_number=" + sn : "fail");
                         formsWebView.Source = responseUrl;
                     });
                 });
@@ -221,7 +221,7 @@ namespace LannoVia.Droid
                 sbi += numBitsRead;
                 if (sbi >= FORMAT_BASE32_SIZE)
                 {
-                    currentByte &= (byte)(0x1F);
+                    currentByte &= 0x1F;
                     sb.Append(BASE32_CHARS[currentByte]);
                     sbi = 0;
                 }
@@ -231,7 +231,7 @@ namespace LannoVia.Droid
                 // The leftover bits move to the top of the last five-bit group, and the low bits
                 // are filled with zeros.
                 currentByte <<= (FORMAT_BASE32_SIZE - sbi);
-                currentByte &= (byte)(0x1F);
+                currentByte &= 0x1F;
                 sb.Append(BASE32_CHARS[currentByte]);
             }
             return sb.ToString();
