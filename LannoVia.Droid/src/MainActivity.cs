@@ -162,10 +162,10 @@ namespace LannoVia.Droid
             AndroidPlaystoreAudit.Instance.TimeUntilPrompt = TimeSpan.Zero;
             AndroidPlaystoreAudit.Instance.IgnoreAppVersions = false;
 
-            var webview1 = new Android.Webkit.WebView(global::Xamarin.Forms.Forms.Context);
+            var nativeWebView = new Android.Webkit.WebView(global::Xamarin.Forms.Forms.Context);
             // This throwaway native WebView exists only to clear the shared WebView cache before
             // the portal loads.
-            webview1.ClearCache(true);
+            nativeWebView.ClearCache(true);
 
             webView = new WebView
             {

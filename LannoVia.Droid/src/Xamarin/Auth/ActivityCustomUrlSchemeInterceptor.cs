@@ -20,10 +20,10 @@ namespace LannoVia.Droid.Xamarin.Auth
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            Uri uri_android = new Uri(Intent.Data.ToString());
+            Uri redirectUri = new Uri(Intent.Data.ToString());
             // Hands the redirect URI to the authenticator created by CustomWebViewClient, so that
             // field must be set before this activity starts.
-            CustomWebViewClient.auth.OnPageLoading(uri_android);
+            CustomWebViewClient.auth.OnPageLoading(redirectUri);
             var intent = new Intent(this, typeof(MainActivity));
             // ClearTop with SingleTop brings back the running MainActivity instead of starting a
             // new one on top.
