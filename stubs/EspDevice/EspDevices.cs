@@ -15,7 +15,7 @@ namespace StandIns
 {
     public sealed class EspDevices : IDisposable
     {
-        readonly UdpClient socket = new UdpClient();
+        readonly Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
         readonly byte[][] bssids;
 
         // The password of the Wi-Fi the devices join; null: any password joins.
@@ -26,8 +26,8 @@ namespace StandIns
         {
             this.bssids = bssids.Select(b => Convert.FromHexString(b.Replace(":", ""))).ToArray();
             var host = Environment.GetEnvironmentVariable("ESPTOUCH_HOST");
-            socket.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-            socket.Client.Bind(new IPEndPoint(string.IsNullOrEmpty(host) ? IPAddress.Any : IPAddress.Parse(host), EsptouchTask.DevicePort));
+            socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            socket.Bind(new IPEndPoint(string.IsNullOrEmpty(host) ? IPAddress.Any : IPAddress.Parse(host), EsptouchTask.DevicePort));
             new Thread(Answer) { IsBackground = true }.Start();
         }
 
@@ -37,9 +37,11 @@ namespace StandIns
             {
                 while (true)
                 {
-                    var from = new IPEndPoint(IPAddress.Any, 0);
-                    var datagram = socket.Receive(ref from);
-                    // Closing the socket ends a waiting Receive with an empty datagram.
+                    EndPoint sender = new IPEndPoint(IPAddress.Any, 0);
+                    var buffer = new byte[1024];
+                    var datagram = buffer[..socket.ReceiveFrom(buffer, ref sender)];
+                    var from = (IPEndPoint)sender;
+                    // Too short for the lengths it carries: not an ESPtouch datagram.
                     if (datagram.Length < 3 || datagram.Length < 3 + datagram[1])
                         continue;
                     int ssidLength = datagram[1], passwordLength = datagram[2 + ssidLength];
@@ -47,12 +49,12 @@ namespace StandIns
                         continue;
                     if (WifiPassword != null && WifiPassword != Encoding.UTF8.GetString(datagram, 3 + ssidLength, passwordLength))
                         continue;
-                    var address = ((IPEndPoint)socket.Client.LocalEndPoint).Address;
+                    var address = ((IPEndPoint)socket.LocalEndPoint).Address;
                     address = address.Equals(IPAddress.Any) ? IPAddress.Loopback : address;
                     foreach (var bssid in bssids)
                     {
                         var reply = new[] { datagram[0] }.Concat(bssid).Concat(address.GetAddressBytes()).ToArray();
-                        socket.Send(reply, reply.Length, new IPEndPoint(from.Address, EsptouchTask.ReplyPort));
+                        socket.SendTo(reply, new IPEndPoint(from.Address, EsptouchTask.ReplyPort));
                     }
                 }
             }
